@@ -1,0 +1,56 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.IO;
+using System.Net;
+using System.Diagnostics;
+
+namespace chatUpdate
+{
+    public partial class Form1 : Form
+    {
+        public static updateChat.service.Service ser = new updateChat.service.Service();
+        public Form1()
+        {
+            InitializeComponent();
+            MessageBox.Show("A new version is now available. Please wait while downloading data", "Update",MessageBoxButtons.OK);
+            downloadFile();
+        }
+        void downloadFile()
+        {
+           string fileDownload = "http://downloads.example/filesSoftware/chatprogram2.exe";
+           if (Is64Bit())
+               fileDownload = "http://downloads.example/filesSoftware/chatprogram2_64.exe";
+            
+            WebClient client = new WebClient();
+            string file = "http://downloads.example/filesSoftware/en-US/chatProgram2.resources.dll";
+            string direct = Path.GetDirectoryName(Application.ExecutablePath) + "\\en-US\\chatProgram2.resources.dll";
+            client.DownloadFileAsync(new Uri(file), Path.GetDirectoryName(Application.ExecutablePath) + "\\en-US\\chatProgram2.resources.dll");
+            WebClient client1 = new WebClient();
+            client1.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
+            client1.DownloadFileAsync(new Uri(fileDownload), Path.GetDirectoryName(Application.ExecutablePath) + "\\chat.exe");
+        }
+        private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            Process.Start(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\chat.exe");
+            this.Close();
+        }
+
+        private bool Is64Bit()
+        {
+            if (IntPtr.Size == 8)
+                return true;
+            else
+            {
+                if (IntPtr.Size == 4)
+                    return false;
+                else return false;
+            }
+        }
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }    
+}
