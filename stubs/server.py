@@ -6,7 +6,10 @@ folder, and the company's SOAP web service. It listens on 127.0.0.1 only; the pr
 it as their HTTP proxy (http_proxy=http://127.0.0.1:PORT), so their URLs stay as written.
 
 Usage: server.py PORT FOLDER
+The representatives are read from representatives.csv beside this file; a changed password
+holds while the server runs.
 """
+import csv
 import os
 import sys
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
@@ -18,6 +21,8 @@ SOAP = '{http://schemas.xmlsoap.org/soap/envelope/}'
 FOLDER = sys.argv[2] if len(sys.argv) > 2 else '.'
 # the name a program is installed under -> the file the server offers for download
 OFFERED = {'chat.exe': 'chatprogram2.exe'}
+with open(os.path.join(os.path.dirname(os.path.abspath(__file__)), 'representatives.csv')) as reps:
+    REPRESENTATIVES = list(csv.DictReader(reps))
 
 
 def file_version(path):
@@ -36,7 +41,29 @@ def getVersion(fileName):
     return file_version(os.path.join(FOLDER, OFFERED[fileName.lower()]))
 
 
-METHODS = {'getVersion': getVersion}
+def representative(company, user):
+    return next((rep for rep in REPRESENTATIVES if rep['company'] == company and rep['user'] == user), None)
+
+
+def ChackUserExists(idCompany, userName, password):
+    rep = representative(idCompany, userName)
+    return int(rep['id']) if rep and rep['password'] == password else 0
+
+
+def GetServiceString(id):
+    return next(rep['service'] for rep in REPRESENTATIVES if rep['id'] == id)
+
+
+def ChangePassword(idCompany, userName, oldPassword, newPassword):
+    rep = representative(idCompany, userName)
+    if not rep or rep['password'] != oldPassword or not newPassword:
+        return False
+    rep['password'] = newPassword
+    return True
+
+
+METHODS = {'getVersion': getVersion, 'ChackUserExists': ChackUserExists,
+           'GetServiceString': GetServiceString, 'ChangePassword': ChangePassword}
 
 
 class Handler(BaseHTTPRequestHandler):

@@ -617,6 +617,7 @@ namespace chatProgram2
                 String rep = opt.Rows[0]["name_Representive"].ToString();
                 String pass = opt.Rows[0]["pass_Representive"].ToString();
                 String servType = opt.Rows[0]["serviceType"].ToString();
+                this.serviseTypeStr = servType;
                 if (rep != "" && pass != "")
                 {
                     this.txtUserNAme.Text = rep;
@@ -860,6 +861,7 @@ namespace chatProgram2
                     dsOptions.Tables["options"].Rows[0]["name_Representive"] = uName;
                     dsOptions.Tables["options"].Rows[0]["pass_Representive"] = pName;
                     dsOptions.Tables["options"].Rows[0]["serviceType"] = servType;
+                    this.serviseTypeStr = servType;
                     dsOptions.Tables["options"].Rows[0]["Company_Name"] = this.txtCompanyName.Text;
                     dsOptions.Tables["options"].Rows[0]["logo_Path"] = txtPathLogo.Text;
                     this.interval = 1000;
@@ -1106,6 +1108,7 @@ namespace chatProgram2
         {
             groupBoxFast.Visible = true;
             groupShowActiveOnly.Visible = true;
+            groupBoxLanguage.Visible = true;
             groupBoxRep.Visible = false;
             groupBoxStatments.Visible = false;
             groupBoxSounds.Visible = false;
