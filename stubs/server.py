@@ -18,7 +18,7 @@ from xml.etree import ElementTree
 from xml.sax.saxutils import escape
 
 SOAP = '{http://schemas.xmlsoap.org/soap/envelope/}'
-FOLDER = sys.argv[2] if len(sys.argv) > 2 else '.'
+FOLDER = sys.argv[2]
 # the name a program is installed under -> the file the server offers for download
 OFFERED = {'chat.exe': 'chatprogram2.exe'}
 with open(os.path.join(os.path.dirname(os.path.abspath(__file__)), 'representatives.csv')) as reps:
@@ -56,7 +56,7 @@ def GetServiceString(id):
 
 def ChangePassword(idCompany, userName, oldPassword, newPassword):
     rep = representative(idCompany, userName)
-    if not rep or rep['password'] != oldPassword or not newPassword:
+    if not rep or rep['password'] != oldPassword:
         return False
     rep['password'] = newPassword
     return True
@@ -76,8 +76,8 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_GET(self):
         path = urlsplit(self.path).path
-        name = os.path.normpath(os.path.join(FOLDER, path[len('/filesSoftware/'):]))
-        if path.startswith('/filesSoftware/') and name.startswith(os.path.abspath(FOLDER)) and os.path.isfile(name):
+        name = os.path.join(FOLDER, path[len('/filesSoftware/'):])
+        if path.startswith('/filesSoftware/') and os.path.isfile(name):
             self.answer(200, open(name, 'rb').read(), 'application/octet-stream')
         else:
             self.answer(404, b'not found', 'text/plain')

@@ -44,11 +44,11 @@ public sealed class Remote : IDisposable
         var start = new ProcessStartInfo("mono", string.Format("\"{0}\" {1} {2}", Path.Combine(Folder, "ChatTests.exe"), type.FullName, steps)) { UseShellExecute = false };
         start.EnvironmentVariables["MONO_IOMAP"] = "all";
         start.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + port;
-        // a program that the steps start from a path with "\\" looks for its assemblies in the wrong folder
+        // a program that the steps start from a path with "\" looks for its assemblies in the wrong folder
         start.EnvironmentVariables["MONO_PATH"] = Folder;
         using (Process process = Process.Start(start))
         {
-            process.WaitForExit();
+            Assert.True(process.WaitForExit(60000), "the steps did not end");
             string[] said = File.ReadAllLines(Path.Combine(Folder, "steps.log"));
             Assert.True(process.ExitCode == 0, string.Join("\n", said));
             return said;
@@ -61,7 +61,7 @@ public sealed class Remote : IDisposable
         Until(() => File.Exists(Path.Combine(Folder, "chatOptions.xml")));
     }
 
-    public static void Until(Func<bool> condition)
+    static void Until(Func<bool> condition)
     {
         for (int i = 0; !condition(); i++)
         {
@@ -70,6 +70,7 @@ public sealed class Remote : IDisposable
         }
     }
 
+    /// <summary>Stops the server and every process started from the folder, then deletes it.</summary>
     public void Dispose()
     {
         server.Kill();

@@ -39,15 +39,8 @@ public class UpdaterTests
         {
             string chat = Path.Combine(remote.Folder, "chat");
             File.Copy("/bin/sleep", chat);
-            using (Process running = Process.Start(chat, "60"))
-                try
-                {
-                    Assert.Equal(new[] { "Talvotor: Program already running..." }, Run(remote));
-                }
-                finally
-                {
-                    running.Kill();
-                }
+            Process.Start(chat, "60");
+            Assert.Equal(new[] { "Talvotor: Program already running..." }, Run(remote));
         }
     }
 
