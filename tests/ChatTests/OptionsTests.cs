@@ -19,9 +19,11 @@ public class OptionsTests
     }
 
     // The steps below run in the folder of the programs (see Remote).
+    static readonly string SavedFile = Path.Combine(Application.StartupPath, "chatOptions.xml");
+
     static string Saved
     {
-        get { return File.ReadAllText(Path.Combine(Application.StartupPath, "chatOptions.xml")); }
+        get { return File.ReadAllText(SavedFile); }
     }
 
     static options Open()
@@ -44,12 +46,14 @@ public class OptionsTests
 
     static void Check(Form form, string button)
     {
-        Get<ButtonBase>(form, button).GetType().GetProperty("Checked").SetValue(Get<ButtonBase>(form, button), true);
+        var control = Get<ButtonBase>(form, button);
+        control.GetType().GetProperty("Checked").SetValue(control, true);
     }
 
     static bool Checked(Form form, string button)
     {
-        return (bool)Get<ButtonBase>(form, button).GetType().GetProperty("Checked").GetValue(Get<ButtonBase>(form, button));
+        var control = Get<ButtonBase>(form, button);
+        return (bool)control.GetType().GetProperty("Checked").GetValue(control);
     }
 
     static long Sound(string name)
@@ -72,7 +76,7 @@ public class OptionsTests
     {
         Open();
         var saved = new DataSet();
-        saved.ReadXml(Path.Combine(Application.StartupPath, "chatOptions.xml"));
+        saved.ReadXml(SavedFile);
         Assert.Equal(new[] { "options", "statments", "language", "links" }, saved.Tables.Cast<DataTable>().Select(table => table.TableName));
         Assert.Equal("Hello, How can I help you?", saved.Tables["options"].Rows[0]["txtStart"]);
         Assert.Equal("en-us", saved.Tables["language"].Rows[0]["lang"]);
