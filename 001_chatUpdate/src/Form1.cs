@@ -26,14 +26,25 @@ namespace chatUpdate
             WebClient client = new WebClient();
             string file = "http://downloads.example/filesSoftware/en-US/chatProgram2.resources.dll";
             string direct = Path.GetDirectoryName(Application.ExecutablePath) + "\\en-US\\chatProgram2.resources.dll";
+            client.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
             client.DownloadFileAsync(new Uri(file), Path.GetDirectoryName(Application.ExecutablePath) + "\\en-US\\chatProgram2.resources.dll");
             WebClient client1 = new WebClient();
             client1.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
-            client1.DownloadFileAsync(new Uri(fileDownload), Path.GetDirectoryName(Application.ExecutablePath) + "\\chat.exe");
+            client1.DownloadFileAsync(new Uri(fileDownload), Path.GetDirectoryName(Application.ExecutablePath) + "\\chat.exe", fileDownload);
         }
+        private int downloads = 2;
+        private Exception downloadError;
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            Process.Start(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\chat.exe");
+            // chat.exe is downloaded with its address as user state; the resources' error is passed over
+            if (e.UserState != null && e.Error != null)
+                downloadError = e.Error;
+            if (--downloads > 0)
+                return;
+            if (downloadError != null)
+                MessageBox.Show(downloadError.Message, "Update", MessageBoxButtons.OK);
+            else
+                Process.Start(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\chat.exe");
             this.Close();
         }
 

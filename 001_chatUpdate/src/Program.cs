@@ -26,9 +26,9 @@ namespace chatUpdate
             {
 
                 fileNameToCheck = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\" + fileName;
-                versionService = ser.getVersion(fileName);
                 try
                 {
+                    versionService = ser.getVersion(fileName);
                     GetVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(fileNameToCheck).FileVersion.ToString();
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
@@ -36,23 +36,29 @@ namespace chatUpdate
                         Application.Run(new Form1());
                     else Process.Start(fileNameToCheck);
                 }
-                catch (Exception a)
+                catch (FileNotFoundException)
                 {
                     MessageBox.Show("Executable file not found!" + fileNameToCheck);
+                }
+                catch (Exception a)
+                {
+                    MessageBox.Show(a.Message);
                 }
             }
 
         }
         private static bool chackNewVersion()
         {
-            int vs1 = int.Parse(versionService.Substring(0, 1));
-            int vs2 = int.Parse(versionService.Substring(2, 1));
-            int vs3 = int.Parse(versionService.Substring(4, 1));
-            int vs4 = int.Parse(versionService.Substring(6));
-            int getV1 = int.Parse(GetVersion.Substring(0, 1));
-            int getV2 = int.Parse(GetVersion.Substring(2, 1));
-            int getV3 = int.Parse(GetVersion.Substring(4, 1));
-            int getV4 = int.Parse(GetVersion.Substring(6));
+            string[] vs = versionService.Split('.');
+            string[] getV = GetVersion.Split('.');
+            int vs1 = int.Parse(vs[0]);
+            int vs2 = int.Parse(vs[1]);
+            int vs3 = int.Parse(vs[2]);
+            int vs4 = int.Parse(vs[3]);
+            int getV1 = int.Parse(getV[0]);
+            int getV2 = int.Parse(getV[1]);
+            int getV3 = int.Parse(getV[2]);
+            int getV4 = int.Parse(getV[3]);
             if (vs1 != getV1)
                 return vs1 > getV1;
             if (vs2 != getV2)

@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using Xunit;
@@ -10,6 +12,15 @@ public class UpdaterTests
     static void Updater()
     {
         typeof(chatUpdate.Form1).Assembly.EntryPoint.Invoke(null, null);
+    }
+
+    static void UpdaterOffline()
+    {
+        var closed = new TcpListener(IPAddress.Loopback, 0);
+        closed.Start();
+        closed.Stop();
+        WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
+        Updater();
     }
 
     static string[] Run(Remote remote)
@@ -55,25 +66,56 @@ public class UpdaterTests
         }
     }
 
+    /// <summary>The installed chat.exe with its file version one higher in the first part.</summary>
+    static string Newer(Remote remote, string chat)
+    {
+        string newer = Path.Combine(remote.Folder, "newer.exe");
+        string version = FileVersionInfo.GetVersionInfo(chat).FileVersion;
+        Encoding latin1 = Encoding.GetEncoding("iso-8859-1");
+        Func<string, string> utf16 = text => latin1.GetString(Encoding.Unicode.GetBytes(text));
+        File.WriteAllText(newer, latin1.GetString(File.ReadAllBytes(chat)).Replace(utf16(version), utf16((char)(version[0] + 1) + version.Substring(1))), latin1);
+        return newer;
+    }
+
     [Fact]
     public void NewerVersionIsDownloadedAndStarted()
     {
         using (var remote = new Remote())
         {
-            string chat = Install(remote), newer = Path.Combine(remote.Folder, "newer.exe");
-            string version = FileVersionInfo.GetVersionInfo(chat).FileVersion;
-            Encoding latin1 = Encoding.GetEncoding("iso-8859-1");
-            Func<string, string> utf16 = text => latin1.GetString(Encoding.Unicode.GetBytes(text));
-            File.WriteAllText(newer, latin1.GetString(File.ReadAllBytes(chat)).Replace(utf16(version), utf16((char)(version[0] + 1) + version.Substring(1))), latin1);
+            string chat = Install(remote), newer = Newer(remote, chat);
             Offer(remote, newer);
             Directory.CreateDirectory(Path.Combine(remote.Served, "en-US"));
-            File.WriteAllText(Path.Combine(remote.Served, "en-US", "chatProgram2.resources.dll"), "satellite");
+            // large enough to download after chat.exe, which must not cut it off
+            using (FileStream satellite = File.Create(Path.Combine(remote.Served, "en-US", "chatProgram2.resources.dll")))
+                satellite.SetLength(20 << 20);
             Directory.CreateDirectory(Path.Combine(remote.Folder, "en-US"));
 
             Assert.Equal(new[] { "Update: A new version is now available. Please wait while downloading data" }, Run(remote));
             Assert.Equal(File.ReadAllBytes(newer), File.ReadAllBytes(chat));
-            Assert.Equal("satellite", File.ReadAllText(Path.Combine(remote.Folder, "en-US", "chatProgram2.resources.dll")));
+            Assert.Equal(20 << 20, new FileInfo(Path.Combine(remote.Folder, "en-US", "chatProgram2.resources.dll")).Length);
             remote.ChatStarted();
+        }
+    }
+
+    [Fact]
+    public void FailedDownloadIsSaidAndNothingStarted()
+    {
+        using (var remote = new Remote())
+        {
+            // only the 32-bit build is offered, and this process is 64-bit
+            File.Copy(Newer(remote, Install(remote)), Path.Combine(remote.Served, "chatprogram2.exe"));
+            Assert.Equal(new[] { "Update: A new version is now available. Please wait while downloading data", "Update: The remote server returned an error: (404) Not Found." }, Run(remote));
+            Assert.False(File.Exists(Path.Combine(remote.Folder, "chatOptions.xml")));
+        }
+    }
+
+    [Fact]
+    public void UnreachableServiceIsSaid()
+    {
+        using (var remote = new Remote())
+        {
+            Install(remote);
+            Assert.Equal(new[] { ": Error: ConnectFailure (Connection refused)" }, remote.Run(typeof(UpdaterTests), nameof(UpdaterOffline)));
         }
     }
 
@@ -91,6 +133,7 @@ public class UpdaterTests
     [InlineData("2.0.0.0", "1.9.9.9", true)]
     [InlineData("1.0.1.0", "1.0.2.0", false)]
     [InlineData("1.0.0.10", "1.0.0.9", true)]
+    [InlineData("1.10.0.0", "1.9.0.0", true)]
     [InlineData("1.0.0.0", "1.0.0.0", false)]
     public void VersionsCompareFromTheFirstPart(string service, string installed, bool newer)
     {
