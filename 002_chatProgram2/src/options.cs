@@ -44,7 +44,7 @@ namespace chatProgram2
         private LinkLabel linkChangePass;
         private TextBox txtCompanyName;
         private Label label2;
-        private String ringFile;
+        private String ringFile = "1";
         private String serviseTypeStr;
         private int interval;
         private Button btn_UploadLogo;
@@ -604,6 +604,7 @@ namespace chatProgram2
             {
                 string s = ex.Message;
                 createDS();
+                setParameters();
             }
         }
 
@@ -918,11 +919,16 @@ namespace chatProgram2
                     this.DialogResult = DialogResult.OK;
 
                 }
-                catch
+                catch (Exception ex)
                 {
+                    // a wrong company code or an unreachable service: say so and keep the saved settings
+                    if (!retry || ex is FormatException || ex is OverflowException || ex is System.Net.WebException)
+                    {
+                        MessageBox.Show(ex.Message, "chat", MessageBoxButtons.OK);
+                        return;
+                    }
                     createDS();
-                    if (retry)
-                        save(false);
+                    save(false);
                 }
             }
         }
@@ -1030,7 +1036,13 @@ namespace chatProgram2
 
         private void linkChangePass_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            chatProgram2.changePass cp = new chatProgram2.changePass(int.Parse(txtIdCompany.Text), txtUserNAme.Text);
+            int idCompany;
+            if (!int.TryParse(txtIdCompany.Text, out idCompany))
+            {
+                MessageBox.Show("Company Code not entered", "chat", MessageBoxButtons.OK);
+                return;
+            }
+            chatProgram2.changePass cp = new chatProgram2.changePass(idCompany, txtUserNAme.Text);
             if (cp.ShowDialog() == DialogResult.OK)
             {
                 checkBoxRepresentive.Checked = false;
@@ -1044,7 +1056,8 @@ namespace chatProgram2
                                    + "|JPEG Files(*.jpg;*.jpeg)|*.jpg;*.jpeg"
                                    + "|GIF Files(*.gif)|*.gif"
                                    + "|BMP Files(*.bmp)|*.bmp|PNG Files(*.png)|*.png";
-            this.openFileDialog1.ShowDialog();
+            if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
             String filename = this.openFileDialog1.FileName;
 
             txtPathLogo.Text = filename;

@@ -74,24 +74,37 @@ public class OptionsTests
 
     static void WritesDefaults()
     {
-        Open();
+        var form = Open();
         var saved = new DataSet();
         saved.ReadXml(SavedFile);
         Assert.Equal(new[] { "options", "statments", "language", "links" }, saved.Tables.Cast<DataTable>().Select(table => table.TableName));
         Assert.Equal("Hello, How can I help you?", saved.Tables["options"].Rows[0]["txtStart"]);
         Assert.Equal("en-us", saved.Tables["language"].Rows[0]["lang"]);
+        // the window shows the defaults and saves them
+        Assert.Equal(1000, form.getInterval());
+        Assert.True(Checked(form, "rbt_Ring1"));
+        Assert.Equal("Hello, How can I help you?", form.getTxtStart());
+        Type(form, "txtIdCompany", "100");
+        Get<Button>(form, "btnSaveOptions").PerformClick();
+        Assert.Equal(DialogResult.OK, form.DialogResult);
+        Assert.Contains("<id_Company>100</id_Company>", Saved);
     }
 
     [Fact]
     public void SaveWithoutCompanyCodeSavesNothing()
     {
-        Assert.Equal(new[] { "chat: Company Code not entered" }, Run(nameof(SavesNothing)));
+        Assert.Equal(new[] { "chat: Company Code not entered", "chat: Input string was not in a correct format." }, Run(nameof(SavesNothing)));
     }
 
     static void SavesNothing()
     {
         var form = Open();
+        Type(form, "txtIdCompany", "100");
+        Get<Button>(form, "btnSaveOptions").PerformClick();
         string before = Saved;
+        Type(form, "txtIdCompany", "");
+        Get<Button>(form, "btnSaveOptions").PerformClick();
+        Type(form, "txtIdCompany", "abc");
         Get<Button>(form, "btnSaveOptions").PerformClick();
         Assert.Equal(before, Saved);
     }
@@ -183,12 +196,14 @@ public class OptionsTests
     [Fact]
     public void ChangePasswordThroughTheServer()
     {
-        Assert.Equal(new[] { "chat: The password was not changed", "Change user: !New user settings will apply to the next session" }, Run(nameof(ChangesPassword)));
+        Assert.Equal(new[] { "chat: Company Code not entered", "chat: The password was not changed", "Change user: !New user settings will apply to the next session" }, Run(nameof(ChangesPassword)));
     }
 
     static void ChangesPassword()
     {
         var form = Open();
+        Type(form, "txtIdCompany", "");
+        Ui.Raise(Get<LinkLabel>(form, "linkChangePass"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
         Type(form, "txtIdCompany", "100");
         Type(form, "txtUserNAme", "avi");
         Type(form, "txtPassword", "abcd");
