@@ -25,7 +25,6 @@ namespace chatUpdate
             
             WebClient client = new WebClient();
             string file = "http://downloads.example/filesSoftware/en-US/chatProgram2.resources.dll";
-            string direct = Path.GetDirectoryName(Application.ExecutablePath) + "\\en-US\\chatProgram2.resources.dll";
             client.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
             client.DownloadFileAsync(new Uri(file), Path.GetDirectoryName(Application.ExecutablePath) + "\\en-US\\chatProgram2.resources.dll");
             WebClient client1 = new WebClient();
@@ -50,14 +49,7 @@ namespace chatUpdate
 
         private bool Is64Bit()
         {
-            if (IntPtr.Size == 8)
-                return true;
-            else
-            {
-                if (IntPtr.Size == 4)
-                    return false;
-                else return false;
-            }
+            return IntPtr.Size == 8;
         }
         private void timer1_Tick(object sender, EventArgs e)
         {

@@ -9,7 +9,7 @@ namespace chatUpdate
     static class Program
     {
         public static string versionService;
-        public static string GetVersion;
+        public static string versionInstalled;
         public static updateChat.service.Service ser = new updateChat.service.Service();
         
         [STAThread]
@@ -17,8 +17,7 @@ namespace chatUpdate
         {
             string fileName = "chat.exe";
             string fileNameToCheck;
-            bool chekProcess = IsProcessOpen("chat");
-            if (chekProcess)
+            if (IsProcessOpen("chat"))
             {
                 MessageBox.Show("Program already running...", "Talvotor");
             }
@@ -29,7 +28,7 @@ namespace chatUpdate
                 try
                 {
                     versionService = ser.getVersion(fileName);
-                    GetVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(fileNameToCheck).FileVersion.ToString();
+                    versionInstalled = System.Diagnostics.FileVersionInfo.GetVersionInfo(fileNameToCheck).FileVersion;
                     Application.EnableVisualStyles();
                     Application.SetCompatibleTextRenderingDefault(false);
                     if (chackNewVersion())
@@ -40,9 +39,9 @@ namespace chatUpdate
                 {
                     MessageBox.Show("Executable file not found!" + fileNameToCheck);
                 }
-                catch (Exception a)
+                catch (Exception ex)
                 {
-                    MessageBox.Show(a.Message);
+                    MessageBox.Show(ex.Message);
                 }
             }
 
@@ -50,22 +49,22 @@ namespace chatUpdate
         private static bool chackNewVersion()
         {
             string[] vs = versionService.Split('.');
-            string[] getV = GetVersion.Split('.');
+            string[] vi = versionInstalled.Split('.');
             int vs1 = int.Parse(vs[0]);
             int vs2 = int.Parse(vs[1]);
             int vs3 = int.Parse(vs[2]);
             int vs4 = int.Parse(vs[3]);
-            int getV1 = int.Parse(getV[0]);
-            int getV2 = int.Parse(getV[1]);
-            int getV3 = int.Parse(getV[2]);
-            int getV4 = int.Parse(getV[3]);
-            if (vs1 != getV1)
-                return vs1 > getV1;
-            if (vs2 != getV2)
-                return vs2 > getV2;
-            if (vs3 != getV3)
-                return vs3 > getV3;
-            return vs4 > getV4;
+            int vi1 = int.Parse(vi[0]);
+            int vi2 = int.Parse(vi[1]);
+            int vi3 = int.Parse(vi[2]);
+            int vi4 = int.Parse(vi[3]);
+            if (vs1 != vi1)
+                return vs1 > vi1;
+            if (vs2 != vi2)
+                return vs2 > vi2;
+            if (vs3 != vi3)
+                return vs3 > vi3;
+            return vs4 > vi4;
         }
         public static bool IsProcessOpen(string name)
         {

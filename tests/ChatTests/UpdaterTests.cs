@@ -139,7 +139,7 @@ public class UpdaterTests
     {
         Type program = typeof(chatUpdate.Form1).Assembly.GetType("chatUpdate.Program");
         program.GetField("versionService").SetValue(null, service);
-        program.GetField("GetVersion").SetValue(null, installed);
+        program.GetField("versionInstalled").SetValue(null, installed);
         Assert.Equal(newer, program.GetMethod("chackNewVersion", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
     }
 }
