@@ -407,7 +407,7 @@ namespace chatProgram2
             this.rbt_Ringtxt.Name = "rbt_Ringtxt";
             this.rbt_Ringtxt.TabStop = true;
             this.rbt_Ringtxt.UseVisualStyleBackColor = true;
-            this.rbt_Ringtxt.MouseClick += new System.Windows.Forms.MouseEventHandler(this.radioButton3_MouseClick);
+            this.rbt_Ringtxt.MouseClick += new System.Windows.Forms.MouseEventHandler(this.rbt_Ringtxt_MouseClick);
             // 
             // panel1
             // 
@@ -583,9 +583,8 @@ namespace chatProgram2
                 {
                     dsOptions.ReadXml(pathXML);
                 }
-                catch (Exception ex)
+                catch
                 {
-                    String a = ex.Message;
                     this.createDS();
                 }
             }
@@ -600,9 +599,8 @@ namespace chatProgram2
                 dsOptions.ReadXml(pathXML);
                 setParameters();
             }
-            catch (Exception ex)
+            catch
             {
-                string s = ex.Message;
                 createDS();
                 setParameters();
             }
@@ -688,8 +686,8 @@ namespace chatProgram2
                 }
 
                 this.txtStartTxt.Text = opt.Rows[0]["txtStart"].ToString();
-                string a = dsOptions.Tables["language"].Rows[0]["lang"].ToString();
-                if (a == "he")
+                string lang = dsOptions.Tables["language"].Rows[0]["lang"].ToString();
+                if (lang == "he")
                     rbtLang_HE.Checked = true;
                 else
                     rbtLang_EN.Checked = true;
@@ -1029,7 +1027,7 @@ namespace chatProgram2
             }
         }
 
-        private void radioButton3_MouseClick(object sender, MouseEventArgs e)
+        private void rbt_Ringtxt_MouseClick(object sender, MouseEventArgs e)
         {
             playTestRing(chatProgram2.Properties.Resources.ringTxt);
         }
@@ -1058,9 +1056,7 @@ namespace chatProgram2
                                    + "|BMP Files(*.bmp)|*.bmp|PNG Files(*.png)|*.png";
             if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
                 return;
-            String filename = this.openFileDialog1.FileName;
-
-            txtPathLogo.Text = filename;
+            txtPathLogo.Text = this.openFileDialog1.FileName;
         }
 
         private void picRep_Click(object sender, EventArgs e)
